@@ -472,7 +472,7 @@ namespace Kasa
             this.clvKW.BackColorAlternating = System.Drawing.Color.AliceBlue;
             this.clvKW.DefaultItemHeight = 20;
             this.clvKW.FilterStronicowanieObslugaWewnetrzna = false;
-            this.clvKW.FilterTextBox = null;
+            this.clvKW.FilterTextBox = this.filterTextBox2;
             this.clvKW.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.clvKW.ForeColor = System.Drawing.SystemColors.ControlText;
             this.clvKW.GridLineColor = System.Drawing.Color.Gainsboro;
@@ -671,7 +671,7 @@ namespace Kasa
             this.clvKP.BackColorAlternating = System.Drawing.Color.AliceBlue;
             this.clvKP.DefaultItemHeight = 20;
             this.clvKP.FilterStronicowanieObslugaWewnetrzna = false;
-            this.clvKP.FilterTextBox = null;
+            this.clvKP.FilterTextBox = this.filterTextBox1;
             this.clvKP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.clvKP.ForeColor = System.Drawing.SystemColors.ControlText;
             this.clvKP.GridLineColor = System.Drawing.Color.Gainsboro;

@@ -51,7 +51,7 @@ namespace SelroTro.Kasa
             this.clvRaport.BackColorAlternating = System.Drawing.Color.AliceBlue;
             this.clvRaport.DefaultItemHeight = 20;
             this.clvRaport.FilterStronicowanieObslugaWewnetrzna = false;
-            this.clvRaport.FilterTextBox = null;
+            this.clvRaport.FilterTextBox = this.filterTextBox1;
             this.clvRaport.GridLineColor = System.Drawing.Color.Gainsboro;
             this.clvRaport.GridLines = SelroTro.Komponenty.TreeList.GridLines.HorizontalLines;
             this.clvRaport.InactiveColors = false;

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using SelroTro.Komponenty.TreeList;
+using SelroTro.ObiektyDanych.Kasa;
+using SelroTro.Ogolne;
+
+namespace SelroTro.ObiektyDanych
+{
+    /// <summary>
+    /// Dokument kasowy: KP (rodzaj 'P') lub KW (rodzaj 'W'); status 'W' wydany, 'S' usunięty.
+    /// </summary>
+    public class CLDokumentKasowy
+    {
+        private const string ZapytanieDokumentow =
+            "SELECT d.*, k.nazwa, kon.kon_skrot, u.nazwisko_imie FROM dokumenty_kasowe d " +
+            "LEFT JOIN kasy_wew k ON k.kasawew_id = d.kasawew_id " +
+            "LEFT JOIN kontrahenci kon ON kon.kon_id = d.kon_id " +
+            "LEFT JOIN uzytkownicy u ON u.uzyt_id = d.uzyt_id " +
+            "WHERE d.rap_id = @p0 AND (@p1 = 0 OR d.kasawew_id = @p1) AND (@p2 = 0 OR d.rapwew_id = @p2)";
+
+        public CLDokumentKasowy(DataRow dr)
+        {
+            Dok_id = Convert.ToInt32(dr["dok_id"]);
+            Rap_id = Convert.ToInt32(dr["rap_id"]);
+            Rapwew_id = Convert.ToInt32(dr["rapwew_id"]);
+            Kasawew_id = Convert.ToInt32(dr["kasawew_id"]);
+            Rodzaj = dr["rodzaj"].ToString()[0];
+            Status = dr["status"].ToString()[0];
+            Numer = dr["dok_numer"].ToString();
+            DataWystawienia = Convert.ToDateTime(dr["dok_data_wyst"]);
+            Kon_id = dr.IsNull("kon_id") ? 0 : Convert.ToInt32(dr["kon_id"]);
+            Skrot_Kontrahenta = dr["kon_skrot"].ToString();
+            Opis = dr["dok_opis"].ToString();
+            Wartosc = Convert.ToDecimal(dr["wartosc"]);
+            Uzyt_id = Convert.ToInt32(dr["uzyt_id"]);
+            Uzyt = dr["nazwisko_imie"].ToString();
+            Uwagi = dr["uwagi"].ToString();
+            RozliczenieZbiorcze = Convert.ToInt32(dr["rozliczenie_zbiorcze"]) != 0;
+        }
+
+        public int Dok_id { get; set; }
+        public int Rap_id { get; set; }
+        public int Rapwew_id { get; set; }
+        public int Kasawew_id { get; set; }
+        public char Rodzaj { get; set; }
+        public char Status { get; set; }
+        public string Numer { get; set; }
+        public DateTime DataWystawienia { get; set; }
+        public int Kon_id { get; set; }
+        public string Skrot_Kontrahenta { get; set; }
+        public string Opis { get; set; }
+        public decimal Wartosc { get; set; }
+        public int Uzyt_id { get; set; }
+        public string Uzyt { get; set; }
+        public string Uwagi { get; set; }
+        public bool RozliczenieZbiorcze { get; set; }
+
+        /// <summary>
+        /// Wydane KP minus wydane KW dokumentów o danym raporcie (kolumna rap_id lub rapwew_id).
+        /// </summary>
+        public static decimal ZwrocSaldoDokumentow(string kolumnaRaportu, int id)
+        {
+            decimal saldo = 0;
+            foreach (DataRow dr in CLBaza.Tabela("SELECT rodzaj, wartosc FROM dokumenty_kasowe WHERE status = 'W' AND " + kolumnaRaportu + " = @p0", id).Rows)
+                saldo += dr["rodzaj"].ToString() == "P" ? Convert.ToDecimal(dr["wartosc"]) : -Convert.ToDecimal(dr["wartosc"]);
+            return saldo;
+        }
+
+        /// <summary>
+        /// Dokumenty raportu; kasa i raport stanowiskowy zawężają, gdy nie są 0, a niepuste listy wystawiających i kas filtrują.
+        /// </summary>
+        public static DataTable ZwrocDokumentyKasowe(int rap_id, int kasa_id, int raport_id, int[] uzytkownicy, int[] kasy)
+        {
+            List<object> parametry = new List<object> { rap_id, kasa_id, raport_id };
+            string sql = ZapytanieDokumentow + WarunekListy("d.uzyt_id", uzytkownicy, parametry) + WarunekListy("d.kasawew_id", kasy, parametry);
+            return CLBaza.Tabela(sql + " ORDER BY d.dok_data_wyst, d.dok_id", parametry.ToArray());
+        }
+
+        private static string WarunekListy(string kolumna, int[] wartosci, List<object> parametry)
+        {
+            if (wartosci == null || wartosci.Length == 0)
+                return "";
+            List<string> nazwy = new List<string>();
+            foreach (int wartosc in wartosci)
+            {
+                nazwy.Add("@p" + parametry.Count);
+                parametry.Add(wartosc);
+            }
+            return " AND " + kolumna + " IN (" + string.Join(", ", nazwy) + ")";
+        }
+
+        public static User[] GetUsersForGivenCashDocument(int rap_id, int kasa_id, int raport_id)
+        {
+            return CLBaza.Tabela("SELECT DISTINCT uzyt_id, nazwisko_imie FROM (" + ZapytanieDokumentow + ") ORDER BY nazwisko_imie", rap_id, kasa_id, raport_id)
+                .Rows.Cast<DataRow>().Select(dr => new User { Id = Convert.ToInt32(dr["uzyt_id"]), SurnameAndName = dr["nazwisko_imie"].ToString() }).ToArray();
+        }
+
+        public static CashRegister[] GetCashRegistersForGivenCashDocument(int rap_id, int kasa_id, int raport_id)
+        {
+            return CLBaza.Tabela("SELECT DISTINCT kasawew_id, nazwa FROM (" + ZapytanieDokumentow + ") WHERE nazwa IS NOT NULL ORDER BY nazwa", rap_id, kasa_id, raport_id)
+                .Rows.Cast<DataRow>().Select(dr => new CashRegister { Id = Convert.ToInt32(dr["kasawew_id"]), Name = dr["nazwa"].ToString() }).ToArray();
+        }
+
+        /// <summary>
+        /// Wydane dokumenty z pozycji listy, w jej kolejności; z tylkoZaznaczone tylko zaznaczone.
+        /// </summary>
+        public static List<CLDokumentKasowy> ZwrocAktywneDokumentyKasowe(ContainerListView lista, bool tylkoZaznaczone)
+        {
+            List<CLDokumentKasowy> dokumenty = new List<CLDokumentKasowy>();
+            foreach (ContainerListViewItem item in lista.Items)
+            {
+                CLDokumentKasowy dok = item.Tag as CLDokumentKasowy;
+                if (dok != null && dok.Status == 'W' && (!tylkoZaznaczone || item.Selected))
+                    dokumenty.Add(dok);
+            }
+            return dokumenty;
+        }
+
+        /// <summary>
+        /// Oznacza dokument jako usunięty (status 'S') i zapisuje uwagi z powodem usunięcia.
+        /// </summary>
+        public void Usun()
+        {
+            CLBaza.Wykonaj("UPDATE dokumenty_kasowe SET status = 'S', uwagi = @p0 WHERE dok_id = @p1", Uwagi, Dok_id);
+            Status = 'S';
+        }
+
+        public bool Drukuj(bool pdf)
+        {
+            throw new NotImplementedException("Issue 5: Print a document and save it as PDF.");
+        }
+
+        public static DataTable ZwrocRaportyKasoweEksport(int rap_id, int kasa_id, DateTime dataOd, DateTime dataDo)
+        {
+            throw new NotImplementedException("Issue 6: Export cash reports to Excel.");
+        }
+    }
+}
