@@ -21,6 +21,7 @@ namespace Kasa.Tests
         private static Form ostatni;
         public static readonly List<string> Komunikaty = new List<string>();
         public static readonly List<string> Nieoczekiwane = new List<string>();
+        private static readonly List<Exception> bledy = new List<Exception>();
 
         public static void NowaBaza(bool kasyStanowiskowe = false)
         {
@@ -36,6 +37,7 @@ namespace Kasa.Tests
             kroki.Clear();
             Komunikaty.Clear();
             Nieoczekiwane.Clear();
+            bledy.Clear();
         }
 
         public static void Zaloguj(int uzyt_id)
@@ -76,6 +78,8 @@ namespace Kasa.Tests
 
         public static void SprawdzOdpowiedzi()
         {
+            if (bledy.Count > 0)
+                throw new Exception("Błąd w odpowiedzi na okno", bledy[0]);
             Assert.Empty(Nieoczekiwane);
             Assert.Empty(kroki);
         }
@@ -95,7 +99,21 @@ namespace Kasa.Tests
                 okno.Close();
                 return;
             }
-            kroki.Dequeue()(okno);
+            // Odpowiedź idzie przez kolejkę komunikatów, bo zegar nie tyka, dopóki trwa jego zdarzenie,
+            // a odpowiedź może otworzyć kolejne okno modalne.
+            Action<Form> krok = kroki.Dequeue();
+            okno.BeginInvoke(new Action(() =>
+            {
+                try
+                {
+                    krok(okno);
+                }
+                catch (Exception ex)
+                {
+                    bledy.Add(ex);
+                    okno.Close();
+                }
+            }));
         }
 
         /// <summary>
@@ -129,11 +147,61 @@ namespace Kasa.Tests
         public static readonly Action<Form> Nie = f => Przycisk(f, "No");
         public static readonly Action<Form> OK = f => Przycisk(f, "OK");
 
+        /// <summary>
+        /// Wypełnia FmPozycjeSzczegoly i zapisuje pozycję.
+        /// </summary>
+        public static Action<Form> Pozycja(string opis, decimal wartosc)
+        {
+            return f =>
+            {
+                Szukaj<TextBox>(f, t => t.Name == "edOpis").Text = opis;
+                Szukaj<TextBox>(f, t => t.Name == "edWartosc").Text = wartosc.ToString();
+                Przycisk(f, "Zapisz");
+            };
+        }
+
         public static int DodajDokument(int rap_id, char rodzaj, decimal wartosc, int uzyt_id = 1, int kasawew_id = 0, int rapwew_id = 0)
         {
             CLBaza.Wykonaj("INSERT INTO dokumenty_kasowe (rap_id, rapwew_id, kasawew_id, rodzaj, status, dok_numer, dok_data_wyst, dok_opis, wartosc, uzyt_id) " +
                 "VALUES (@p0, @p1, @p2, @p3, 'W', @p4, @p5, 'opis', @p6, @p7)", rap_id, rapwew_id, kasawew_id, rodzaj, "K" + rodzaj + "/" + wartosc, DateTime.Now, wartosc, uzyt_id);
             return CLBaza.OstatnieId();
+        }
+    }
+
+    /// <summary>
+    /// Test z otwartą formatką FmKasa na świeżej bazie.
+    /// </summary>
+    public abstract class TestKasy : IDisposable
+    {
+        protected FmKasa fm;
+        protected readonly string rok = DateTime.Now.Year.ToString();
+
+        protected TestKasy(bool kasyStanowiskowe = false)
+        {
+            Pomocnik.NowaBaza(kasyStanowiskowe);
+        }
+
+        protected void Otworz()
+        {
+            fm = new FmKasa(null);
+            fm.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            fm?.Dispose();
+        }
+
+        protected string Tekst(string kontrolka)
+        {
+            object o = Pomocnik.Pole<object>(fm, kontrolka);
+            return (o is Control ? ((Control)o).Text : ((ToolStripItem)o).Text).Trim();
+        }
+
+        protected static object Wartosc(string sql, params object[] parametry)
+        {
+            return CLBaza.Skalar(sql, parametry);
         }
     }
 }

@@ -9,33 +9,11 @@ using static Kasa.Tests.Pomocnik;
 
 namespace Kasa.Tests
 {
-    public class RaportyKasoweTests : IDisposable
+    public class RaportyKasoweTests : TestKasy
     {
-        private readonly FmKasa fm;
-        private readonly string rok = DateTime.Now.Year.ToString();
-
         public RaportyKasoweTests()
         {
-            NowaBaza();
-            fm = new FmKasa(null);
-            fm.Show();
-            Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            fm.Dispose();
-        }
-
-        private string Tekst(string kontrolka)
-        {
-            object o = Pole<object>(fm, kontrolka);
-            return (o is Control ? ((Control)o).Text : ((ToolStripItem)o).Text).Trim();
-        }
-
-        private static object Wartosc(string sql, params object[] parametry)
-        {
-            return CLBaza.Skalar(sql, parametry);
+            Otworz();
         }
 
         [Fact]

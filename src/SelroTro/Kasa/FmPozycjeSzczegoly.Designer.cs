@@ -18,6 +18,7 @@ namespace SelroTro.Kasa
             this.btZapisz = new System.Windows.Forms.Button();
             this.btAnuluj = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.wybierzButton = new System.Windows.Forms.Button();
             this.edWartosc = new System.Windows.Forms.TextBox();
             this.edOpis = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -49,6 +50,7 @@ namespace SelroTro.Kasa
             // 
             // groupBox1
             // 
+            this.groupBox1.Controls.Add(this.wybierzButton);
             this.groupBox1.Controls.Add(this.edWartosc);
             this.groupBox1.Controls.Add(this.edOpis);
             this.groupBox1.Controls.Add(this.label2);
@@ -75,9 +77,19 @@ namespace SelroTro.Kasa
             this.edOpis.Location = new System.Drawing.Point(113, 16);
             this.edOpis.MaxLength = 40;
             this.edOpis.Name = "edOpis";
-            this.edOpis.Size = new System.Drawing.Size(211, 20);
+            this.edOpis.Size = new System.Drawing.Size(140, 20);
             this.edOpis.TabIndex = 0;
             this.edOpis.TextChanged += new System.EventHandler(this.edOpis_TextChanged);
+            // 
+            // wybierzButton
+            // 
+            this.wybierzButton.Location = new System.Drawing.Point(259, 14);
+            this.wybierzButton.Name = "wybierzButton";
+            this.wybierzButton.Size = new System.Drawing.Size(65, 23);
+            this.wybierzButton.TabIndex = 2;
+            this.wybierzButton.Text = "Wybierz...";
+            this.wybierzButton.UseVisualStyleBackColor = true;
+            this.wybierzButton.Click += new System.EventHandler(this.wybierzButton_Click);
             // 
             // label2
             // 
@@ -128,5 +140,6 @@ namespace SelroTro.Kasa
         private System.Windows.Forms.TextBox edOpis;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Button wybierzButton;
     }
 }

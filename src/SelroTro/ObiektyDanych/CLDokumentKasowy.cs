@@ -20,6 +20,25 @@ namespace SelroTro.ObiektyDanych
             "LEFT JOIN uzytkownicy u ON u.uzyt_id = d.uzyt_id " +
             "WHERE d.rap_id = @p0 AND (@p1 = 0 OR d.kasawew_id = @p1) AND (@p2 = 0 OR d.rapwew_id = @p2)";
 
+        /// <summary>
+        /// Pozycja dokumentu kasowego (tabela pozycje_dokumentu_kasowego).
+        /// </summary>
+        public class Pozycja
+        {
+            public string Opis { get; set; }
+            public decimal Wartosc { get; set; }
+        }
+
+        /// <summary>
+        /// Nowy dokument danego rodzaju; numer dostaje przy zapisie.
+        /// </summary>
+        public CLDokumentKasowy(char rodzaj)
+        {
+            Rodzaj = rodzaj;
+            Status = 'W';
+            DataWystawienia = DateTime.Today;
+        }
+
         public CLDokumentKasowy(DataRow dr)
         {
             Dok_id = Convert.ToInt32(dr["dok_id"]);
@@ -125,6 +144,47 @@ namespace SelroTro.ObiektyDanych
         {
             CLBaza.Wykonaj("UPDATE dokumenty_kasowe SET status = 'S', uwagi = @p0 WHERE dok_id = @p1", Uwagi, Dok_id);
             Status = 'S';
+        }
+
+        public List<Pozycja> ZwrocPozycje()
+        {
+            return CLBaza.Tabela("SELECT opis, wartosc FROM pozycje_dokumentu_kasowego WHERE dok_id = @p0 ORDER BY poz_id", Dok_id)
+                .Rows.Cast<DataRow>().Select(dr => new Pozycja { Opis = dr["opis"].ToString(), Wartosc = Convert.ToDecimal(dr["wartosc"]) }).ToList();
+        }
+
+        /// <summary>
+        /// Zapisuje dokument z pozycjami w jednej transakcji. Wartość to suma pozycji, opis to opis pierwszej,
+        /// a kilka pozycji to rozliczenie zbiorcze. Nowy dokument dostaje numer KP/n/rok lub KW/n/rok kolejny
+        /// w danym rodzaju wśród raportów tej kasy w roku wystawienia, usunięte wliczając.
+        /// </summary>
+        public void Zapisz(List<Pozycja> pozycje)
+        {
+            Wartosc = pozycje.Sum(p => p.Wartosc);
+            Opis = pozycje[0].Opis;
+            RozliczenieZbiorcze = pozycje.Count > 1;
+            CLBaza.Transakcja(() =>
+            {
+                object kon_id = Kon_id == 0 ? null : (object)Kon_id;
+                if (Dok_id == 0)
+                {
+                    int n = Convert.ToInt32(CLBaza.Skalar("SELECT COUNT(*) FROM dokumenty_kasowe d JOIN raporty_kasowe r ON r.rap_id = d.rap_id " +
+                        "WHERE r.nr_kasy = (SELECT nr_kasy FROM raporty_kasowe WHERE rap_id = @p0) AND d.rodzaj = @p1 AND strftime('%Y', d.dok_data_wyst) = @p2",
+                        Rap_id, Rodzaj, DataWystawienia.Year.ToString("0000"))) + 1;
+                    Numer = "K" + Rodzaj + "/" + n + "/" + DataWystawienia.Year;
+                    CLBaza.Wykonaj("INSERT INTO dokumenty_kasowe (rap_id, rapwew_id, kasawew_id, rodzaj, status, dok_numer, dok_data_wyst, kon_id, dok_opis, wartosc, uzyt_id, uwagi, rozliczenie_zbiorcze) " +
+                        "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)",
+                        Rap_id, Rapwew_id, Kasawew_id, Rodzaj, Status, Numer, DataWystawienia, kon_id, Opis, Wartosc, Uzyt_id, Uwagi, RozliczenieZbiorcze ? 1 : 0);
+                    Dok_id = CLBaza.OstatnieId();
+                }
+                else
+                {
+                    CLBaza.Wykonaj("UPDATE dokumenty_kasowe SET dok_data_wyst = @p0, kon_id = @p1, dok_opis = @p2, wartosc = @p3, uwagi = @p4, rozliczenie_zbiorcze = @p5 WHERE dok_id = @p6",
+                        DataWystawienia, kon_id, Opis, Wartosc, Uwagi, RozliczenieZbiorcze ? 1 : 0, Dok_id);
+                    CLBaza.Wykonaj("DELETE FROM pozycje_dokumentu_kasowego WHERE dok_id = @p0", Dok_id);
+                }
+                foreach (Pozycja pozycja in pozycje)
+                    CLBaza.Wykonaj("INSERT INTO pozycje_dokumentu_kasowego (dok_id, opis, wartosc) VALUES (@p0, @p1, @p2)", Dok_id, pozycja.Opis, pozycja.Wartosc);
+            });
         }
 
         public bool Drukuj(bool pdf)

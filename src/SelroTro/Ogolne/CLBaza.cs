@@ -81,10 +81,15 @@ namespace SelroTro.Ogolne
         }
 
         /// <summary>
-        /// Wykonuje zapisy w jednej transakcji: wszystkie albo żaden.
+        /// Wykonuje zapisy w jednej transakcji: wszystkie albo żaden. Wewnątrz trwającej transakcji należą do niej.
         /// </summary>
         public static void Transakcja(Action zapisy)
         {
+            if (transakcja != null)
+            {
+                zapisy();
+                return;
+            }
             transakcja = polaczenie.BeginTransaction();
             try
             {
