@@ -96,7 +96,7 @@ namespace Kasa.Tests
             if (kroki.Count == 0)
             {
                 Nieoczekiwane.Add(okno.GetType().Name + ": " + tekst);
-                okno.Close();
+                Zamknij(okno);
                 return;
             }
             // Odpowiedź idzie przez kolejkę komunikatów, bo zegar nie tyka, dopóki trwa jego zdarzenie,
@@ -111,9 +111,16 @@ namespace Kasa.Tests
                 catch (Exception ex)
                 {
                     bledy.Add(ex);
-                    okno.Close();
+                    Zamknij(okno);
                 }
             }));
+        }
+
+        private static void Zamknij(Form okno)
+        {
+            // Bez walidacji pól, która mogłaby nie pozwolić zamknąć okna.
+            okno.AutoValidate = AutoValidate.Disable;
+            okno.Close();
         }
 
         /// <summary>

@@ -26,9 +26,12 @@ namespace SelroTro.ObiektyDanych
             return new CLKasaKomunikat { Status = false, Komunikat = "Stan kasy wynosi " + stan.ToString("0.00") + ". Nie można wypłacić " + kwota.ToString("0.00") + "." };
         }
 
+        /// <summary>
+        /// Czy wypłata kwoty nie przekroczy stanu raportu kasy stanowiskowej.
+        /// </summary>
         public static CLKasaKomunikat SprawdzCzyKwNieSpowodujeStanuUjemnegoKasyPrzesuniecie(int filia, int kasaId, int raportId, decimal kwota)
         {
-            throw new NotImplementedException("Issue 4: Workstation registers.");
+            return Sprawdz(ClRaportKasowyWew.Saldo(raportId), kwota);
         }
     }
 }
