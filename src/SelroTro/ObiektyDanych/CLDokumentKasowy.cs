@@ -1,7 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.ObiektyDanych.Kasa;
 using SelroTro.Ogolne;
@@ -187,9 +193,104 @@ namespace SelroTro.ObiektyDanych
             });
         }
 
+        /// <summary>
+        /// Drukuje dokument na domyślnej drukarce (false, gdy się nie da) albo zapisuje go jako PDF tam,
+        /// gdzie wskaże okno zapisu; rezygnacja z zapisu nie jest błędem.
+        /// </summary>
         public bool Drukuj(bool pdf)
         {
-            throw new NotImplementedException("Issue 5: Print a document and save it as PDF.");
+            if (!pdf)
+            {
+                try
+                {
+                    using (Bitmap strona = Strona())
+                    using (PrintDocument wydruk = new PrintDocument())
+                    {
+                        wydruk.DocumentName = Numer;
+                        wydruk.PrintPage += (s, e) => e.Graphics.DrawImage(strona, e.PageBounds);
+                        wydruk.Print();
+                    }
+                    return true;
+                }
+                catch (InvalidPrinterException)
+                {
+                    return false;
+                }
+            }
+
+            using (SaveFileDialog okno = new SaveFileDialog { Filter = "PDF (*.pdf)|*.pdf", DefaultExt = "pdf", FileName = Numer.Replace('/', '_') + ".pdf" })
+            {
+                if (okno.ShowDialog() != DialogResult.OK)
+                    return true;
+                MemoryStream obraz = new MemoryStream();
+                using (Bitmap strona = Strona())
+                    strona.Save(obraz, System.Drawing.Imaging.ImageFormat.Png);
+                PdfDocument dokument = new PdfDocument();
+                PdfPage pdfStrona = dokument.AddPage();
+                pdfStrona.Size = PdfSharp.PageSize.A4;
+                using (XGraphics xg = XGraphics.FromPdfPage(pdfStrona))
+                using (XImage xObraz = XImage.FromStream(obraz))
+                    xg.DrawImage(xObraz, 0, 0, pdfStrona.Width.Point, pdfStrona.Height.Point);
+                dokument.Save(okno.FileName);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Strona A4 w 150 dpi z narysowanym dokumentem.
+        /// </summary>
+        private Bitmap Strona()
+        {
+            Bitmap strona = new Bitmap(1240, 1754);
+            strona.SetResolution(150, 150);
+            using (Graphics g = Graphics.FromImage(strona))
+            {
+                g.Clear(Color.White);
+                Rysuj(g, ZwrocPozycje());
+            }
+            return strona;
+        }
+
+        /// <summary>
+        /// Rysuje dokument w setnych częściach cala: filia, rodzaj i numer, data, kontrahent, pozycje, suma i wystawiający.
+        /// </summary>
+        private void Rysuj(Graphics g, List<Pozycja> pozycje)
+        {
+            CLFilia filia = CLListaFilii.ZwrocSlownikIdFilia(false)[CLOgolne.AktualnieWybranaFilia];
+            g.PageUnit = GraphicsUnit.Inch;
+            g.PageScale = 0.01f;
+            using (Font czcionka = new Font(FontFamily.GenericSansSerif, 10))
+            using (Font gruba = new Font(FontFamily.GenericSansSerif, 14, FontStyle.Bold))
+            {
+                float y = 50;
+                Action<string, Font, float> pisz = (tekst, f, x) => g.DrawString(tekst, f, Brushes.Black, x, y);
+                foreach (string linia in new[] { filia.Nazwa, filia.Ulica, filia.Kod + " " + filia.Miasto, "NIP: " + filia.Nip })
+                {
+                    pisz(linia, czcionka, 50);
+                    y += 20;
+                }
+                y += 30;
+                pisz((Rodzaj == 'P' ? "KP - Kasa przyjmie" : "KW - Kasa wypłaci") + " nr " + Numer, gruba, 50);
+                y += 40;
+                pisz("Data wystawienia: " + DataWystawienia.ToShortDateString(), czcionka, 50);
+                y += 20;
+                pisz("Kontrahent: " + Skrot_Kontrahenta, czcionka, 50);
+                y += 40;
+                if (pozycje.Count == 0)
+                    pozycje = new List<Pozycja> { new Pozycja { Opis = Opis, Wartosc = Wartosc } };
+                foreach (Pozycja pozycja in pozycje)
+                {
+                    pisz(pozycja.Opis, czcionka, 50);
+                    pisz(pozycja.Wartosc.ToString("### ### ##0.00"), czcionka, 600);
+                    y += 20;
+                }
+                g.DrawLine(Pens.Black, 50, y + 5, 750, y + 5);
+                y += 15;
+                pisz("Razem:", czcionka, 450);
+                pisz(Wartosc.ToString("### ### ##0.00"), czcionka, 600);
+                y += 60;
+                pisz("Wystawił: " + Uzyt, czcionka, 50);
+            }
         }
 
         public static DataTable ZwrocRaportyKasoweEksport(int rap_id, int kasa_id, DateTime dataOd, DateTime dataDo)

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using SelroTro.Kasa;
 using SelroTro.Ogolne;
 
 namespace SelroTro.ObiektyDanych
@@ -112,9 +114,44 @@ namespace SelroTro.ObiektyDanych
             return zamkniety;
         }
 
+        /// <summary>
+        /// Podgląd wydruku raportu: najpierw wydane KW po stronie Ma, potem KP po stronie Wn, z ciągłą liczbą porządkową.
+        /// </summary>
         public void Wydrukuj()
         {
-            throw new NotImplementedException("Issue 5: Print a document and save it as PDF; print a closed report.");
+            List<RaportKasowyDokumentyKasowe> dokumenty = new List<RaportKasowyDokumentyKasowe>();
+            DataTable dt = CLDokumentKasowy.ZwrocDokumentyKasowe(Rap_id, 0, 0, null, null);
+            foreach (char rodzaj in new[] { 'W', 'P' })
+            {
+                foreach (DataRow dr in dt.Rows)
+                {
+                    CLDokumentKasowy dok = new CLDokumentKasowy(dr);
+                    if (dok.Rodzaj != rodzaj || dok.Status != 'W')
+                        continue;
+                    dokumenty.Add(new RaportKasowyDokumentyKasowe
+                    {
+                        Lp = dokumenty.Count + 1,
+                        Numer = dok.Numer,
+                        Data = dok.DataWystawienia,
+                        SkrotKontrahenta = dok.Skrot_Kontrahenta,
+                        Tytulem = dok.Opis,
+                        WartoscMa = rodzaj == 'W' ? dok.Wartosc : 0,
+                        WartoscWn = rodzaj == 'P' ? dok.Wartosc : 0
+                    });
+                }
+            }
+            RaportKasowyNaglowek naglowek = new RaportKasowyNaglowek
+            {
+                DataOd = DataOtwarcia,
+                DataDo = DataZamkniecia,
+                Numer = Numer,
+                StanPoczatkowy = KwotaOtwarcia,
+                StanKoncowy = KwotaZamkniecia,
+                Bilans = Saldo() - KwotaOtwarcia,
+                RaportSporzadzil = CLUzytkownik.Uzytkownik.NazwiskoImie,
+                NazwaKasy = "Kasa " + NrKasy
+            };
+            new FmRaportKasowyPodglad(dokumenty, naglowek).ShowDialog();
         }
     }
 }

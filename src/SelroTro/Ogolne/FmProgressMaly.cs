@@ -1,18 +1,36 @@
-using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace SelroTro.Ogolne
 {
+    /// <summary>
+    /// Małe okno "Proszę czekać..." na czas dłuższej operacji.
+    /// </summary>
     public class FmProgressMaly : Form
     {
+        public FmProgressMaly()
+        {
+            FormBorderStyle = FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
+            TopMost = true;
+            ShowInTaskbar = false;
+            ClientSize = new Size(220, 60);
+            Controls.Add(new Label { Text = "Proszę czekać...", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter, BorderStyle = BorderStyle.FixedSingle });
+        }
+
         public void Pokaz()
         {
-            throw new NotImplementedException("Issue 5: Print a document and save it as PDF; preview a register's report.");
+            Show();
+            Refresh();
+            Application.DoEvents();
         }
 
         public void Zamknij()
         {
-            throw new NotImplementedException("Issue 5: Print a document and save it as PDF; preview a register's report.");
+            if (!IsDisposed)
+            {
+                Close();
+            }
         }
     }
 }
