@@ -18,7 +18,7 @@ namespace Kasa.Tests
     {
         private static readonly Queue<Action<Form>> kroki = new Queue<Action<Form>>();
         private static Timer zegar;
-        private static Form ostatni;
+        private static readonly HashSet<Form> obsluzone = new HashSet<Form>();
         public static readonly List<string> Komunikaty = new List<string>();
         public static readonly List<string> Nieoczekiwane = new List<string>();
         private static readonly List<Exception> bledy = new List<Exception>();
@@ -38,6 +38,7 @@ namespace Kasa.Tests
             Komunikaty.Clear();
             Nieoczekiwane.Clear();
             bledy.Clear();
+            obsluzone.Clear();
         }
 
         public static void Zaloguj(int uzyt_id)
@@ -87,9 +88,9 @@ namespace Kasa.Tests
         private static void Obsluz()
         {
             Form okno = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Visible && f.Modal);
-            if (okno == null || okno == ostatni)
+            // Okno, któremu już odpowiedziano, wraca na wierzch, gdy zamknie się otwarte z niego okno.
+            if (okno == null || !obsluzone.Add(okno))
                 return;
-            ostatni = okno;
             string tekst = Tekst(okno);
             if (tekst != null)
                 Komunikaty.Add(tekst);

@@ -293,9 +293,18 @@ namespace SelroTro.ObiektyDanych
             }
         }
 
+        /// <summary>
+        /// Wydane dokumenty do eksportu z danymi ich raportów: raportu rap_id, a gdy jest 0, kasy kasa_id
+        /// wystawione od dataOd do dataDo (całe dni); według raportu, daty wystawienia i numeru.
+        /// </summary>
         public static DataTable ZwrocRaportyKasoweEksport(int rap_id, int kasa_id, DateTime dataOd, DateTime dataDo)
         {
-            throw new NotImplementedException("Issue 6: Export cash reports to Excel.");
+            return CLBaza.Tabela("SELECT r.rap_id, d.uzyt_id, r.rap_numer, r.rap_data_otw, r.rap_data_zam, r.wart_otwarcia, r.wart_zamkniecia, " +
+                "u.nazwisko_imie AS Nazwisko_Imie, d.rodzaj, d.wartosc, d.dok_data_wyst, d.dok_opis, d.dok_numer, k.kon_skrot, k.nip " +
+                "FROM dokumenty_kasowe d JOIN raporty_kasowe r ON r.rap_id = d.rap_id " +
+                "LEFT JOIN uzytkownicy u ON u.uzyt_id = d.uzyt_id LEFT JOIN kontrahenci k ON k.kon_id = d.kon_id " +
+                "WHERE d.status = 'W' AND (d.rap_id = @p0 OR (@p0 = 0 AND r.nr_kasy = @p1 AND date(d.dok_data_wyst) BETWEEN date(@p2) AND date(@p3))) " +
+                "ORDER BY r.rap_id, d.dok_data_wyst, d.dok_numer", rap_id, kasa_id, dataOd, dataDo);
         }
     }
 }
