@@ -25,6 +25,8 @@ namespace Kasa.Tests
 
         public static void NowaBaza(bool kasyStanowiskowe = false)
         {
+            // Kwoty i daty w asercjach są zapisane w kulturze niezmiennej.
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             string folder = Path.Combine(Path.GetTempPath(), "kasa-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             CLBaza.Otworz(Path.Combine(folder, "Kasa.db"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Kasa.sql"));
