@@ -133,9 +133,13 @@ namespace Kasa.Tests
                 Przycisk(f, "Wybierz");
             }, OK, f => { Szukaj<ContainerListView>(f, c => true).Items[0].Selected = true; Przycisk(f, "Wybierz"); });
             Przycisk(fmPoz, "Wybierz...");
+            Assert.Equal("  ", opis.Text);
+            Assert.Equal("0", wartosc.Text);
             Przycisk(fmPoz, "Wybierz...");
             SprawdzOdpowiedzi();
             Assert.Equal(new[] { ProfiResource.MoznaWybracFaktureLubParagon }, Komunikaty);
+            Assert.Equal("FV/1", fmPoz.ZwrocOpis());
+            Assert.Equal(10m, fmPoz.ZwrocWartosc());
             fmPoz.Dispose();
         }
 

@@ -8,7 +8,7 @@ using SelroTro.Ogolne;
 namespace SelroTro.Dokumenty
 {
     /// <summary>
-    /// Lista dokumentów sprzedaży; w trybie Wybor zwraca rodzaj wybranego dokumentu.
+    /// Lista dokumentów sprzedaży; w trybie Wybor zwraca rodzaj, numer i wartość wybranego dokumentu.
     /// </summary>
     public partial class FmDokumenty : Form
     {
@@ -21,6 +21,16 @@ namespace SelroTro.Dokumenty
         /// Rodzaj wybranego dokumentu.
         /// </summary>
         public string wybrany_rodzaj;
+
+        /// <summary>
+        /// Numer wybranego dokumentu.
+        /// </summary>
+        public string wybrany_numer;
+
+        /// <summary>
+        /// Wartość wybranego dokumentu.
+        /// </summary>
+        public decimal wybrana_wartosc;
 
         public FmDokumenty(object parametr, TrybDokumentow tryb)
         {
@@ -49,6 +59,8 @@ namespace SelroTro.Dokumenty
         {
             if (clvDokumenty.SelectedItems.Count == 0) return;
             wybrany_rodzaj = clvDokumenty.SelectedItems[0].SubItems[1].Text;
+            wybrany_numer = clvDokumenty.SelectedItems[0].Text;
+            wybrana_wartosc = decimal.Parse(clvDokumenty.SelectedItems[0].SubItems[4].Text.Replace(" ", ""));
             DialogResult = DialogResult.OK;
         }
 

@@ -97,6 +97,8 @@ namespace SelroTro.Kasa
                 new CLKomunikaty().Uwaga(ProfiResource.MoznaWybracFaktureLubParagon);
                 return;
             }
+            edOpis.Text = fmD.wybrany_numer;
+            edWartosc.Text = fmD.wybrana_wartosc.ToString();
         }
 
         private void edOpis_TextChanged(object sender, EventArgs e)

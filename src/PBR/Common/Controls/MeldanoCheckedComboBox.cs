@@ -9,6 +9,7 @@ namespace PBR.Common.Controls
 {
     /// <summary>
     /// ComboBox z rozwijaną listą pól wyboru; tekst to zaznaczone elementy rozdzielone ValueSeparator.
+    /// Elementy nie trafiają na własną listę ComboBoxa, więc jego wybór się nie zmienia.
     /// </summary>
     public class MeldanoCheckedComboBox : ComboBox
     {
@@ -31,12 +32,12 @@ namespace PBR.Common.Controls
 
         public List<object> CheckedItems
         {
-            get { return base.Items.Cast<object>().Where(o => zaznaczone.Contains(o)).ToList(); }
+            get { return elementy.lista.Where(o => zaznaczone.Contains(o)).ToList(); }
         }
 
         public void SetItemChecked(int index, bool value)
         {
-            object o = base.Items[index];
+            object o = elementy[index];
             zaznaczone.Remove(o);
             if (value)
                 zaznaczone.Add(o);
@@ -53,7 +54,7 @@ namespace PBR.Common.Controls
             lista.Font = Font;
             lista.CheckOnClick = CheckOnClick;
             lista.DisplayMember = DisplayMember;
-            lista.Items.AddRange(base.Items.Cast<object>().ToArray());
+            lista.Items.AddRange(elementy.lista.ToArray());
             for (int i = 0; i < lista.Items.Count; i++)
                 lista.SetItemChecked(i, zaznaczone.Contains(lista.Items[i]));
             lista.ItemCheck += (s, a) => SetItemChecked(a.Index, a.NewValue == CheckState.Checked);
@@ -66,11 +67,14 @@ namespace PBR.Common.Controls
             popup.Padding = Padding.Empty;
             popup.Items.Add(host);
             popup.Show(this, 0, Height);
+            // Lista pól wyboru zastępuje własną listę ComboBoxa, która inaczej przejęłaby kliknięcie.
+            BeginInvoke(new Action(() => DroppedDown = false));
         }
 
         public class ElementCollection : IEnumerable
         {
             private MeldanoCheckedComboBox cb;
+            internal List<object> lista = new List<object>();
 
             internal ElementCollection(MeldanoCheckedComboBox cb)
             {
@@ -79,34 +83,35 @@ namespace PBR.Common.Controls
 
             public int Count
             {
-                get { return ((ComboBox)cb).Items.Count; }
+                get { return lista.Count; }
             }
 
             public object this[int index]
             {
-                get { return ((ComboBox)cb).Items[index]; }
+                get { return lista[index]; }
             }
 
             public int Add(object item)
             {
-                return ((ComboBox)cb).Items.Add(item);
+                lista.Add(item);
+                return lista.Count - 1;
             }
 
             public void AddRange(object[] items)
             {
-                ((ComboBox)cb).Items.AddRange(items);
+                lista.AddRange(items);
             }
 
             public void Clear()
             {
                 cb.zaznaczone.Clear();
-                ((ComboBox)cb).Items.Clear();
+                lista.Clear();
                 cb.Text = "";
             }
 
             public IEnumerator GetEnumerator()
             {
-                return ((ComboBox)cb).Items.GetEnumerator();
+                return lista.GetEnumerator();
             }
         }
     }
