@@ -32,6 +32,7 @@ namespace Kasa
         private decimal StanKW;
         private decimal StanPocz;
         private bool edycja = false; 
+        private bool otwartyRaport;
         private bool zamknij = false;
         private CLRaportKasowy AktualnyRaport;
         private ClRaportKasowyWew AktualnyRaportWew;
@@ -507,7 +508,7 @@ namespace Kasa
 
         /// <summary>
         /// With no open report, the user may first create one. If the Nowy raport flow exits early,
-        /// AktualnyRaport can still be null when the document form opens. The current StanKasy is
+        /// AktualnyRaport is still null and nothing is added. The current StanKasy is
         /// passed so the document form can check the cash on hand.
         /// </summary>
         private void btDodajKP_Click(object sender, EventArgs e)
@@ -519,6 +520,7 @@ namespace Kasa
                     btNowyRaport_Click(null, null);
                 else
                     return;
+                if (AktualnyRaport == null) return;
             }
 
             if (CLListaFilii.ZwrocSlownikIdFilia(false)[CLOgolne.AktualnieWybranaFilia].KasyStanowiskowe)
@@ -538,6 +540,7 @@ namespace Kasa
             FmDokumentKasowy fmDokKas = new FmDokumentKasowy('P', AktualnyRaport, AktualnyRaportWew, nrKasy, CLUzytkownik.Uzytkownik.Uzyt_id, StanKasy, AktualnieWybranaKasa);
             if (fmDokKas.ShowDialog() == DialogResult.OK)
                 WczytajDane();
+            fmDokKas.Dispose();
             UstawPrzyciski();
         }
 
@@ -553,6 +556,7 @@ namespace Kasa
                     btNowyRaport_Click(null, null);
                 else
                     return;
+                if (AktualnyRaport == null) return;
             }
 
             if (CLListaFilii.ZwrocSlownikIdFilia(false)[CLOgolne.AktualnieWybranaFilia].KasyStanowiskowe)
@@ -570,6 +574,7 @@ namespace Kasa
             FmDokumentKasowy fmDokKas = new FmDokumentKasowy('W', AktualnyRaport, AktualnyRaportWew, nrKasy, CLUzytkownik.Uzytkownik.Uzyt_id, StanKasy, AktualnieWybranaKasa);
             if (fmDokKas.ShowDialog() == DialogResult.OK)
                 WczytajDane();
+            fmDokKas.Dispose();
             UstawPrzyciski();
         }
 
@@ -609,8 +614,9 @@ namespace Kasa
         }
 
         /// <summary>
-        /// Opens the document as editable only while the main report is open. Otherwise it is
-        /// view-only. The list is reloaded regardless of the dialog result.
+        /// Opens the document as editable only in a writable view of an open report (see
+        /// UstawPrzyciski) and with the edit right. Otherwise it is view-only. The list is
+        /// reloaded regardless of the dialog result.
         /// </summary>
         private void btEdytujKP_Click(object sender, EventArgs e)
         {
@@ -621,8 +627,9 @@ namespace Kasa
                 FmDokumentKasowy fmDokKas;
                 var tag = clvKP.SelectedItems[0].Tag;
                 var tagCast = (CLDokumentKasowy)tag;
-                fmDokKas = new FmDokumentKasowy(tagCast, AktualnyRaport.Stan == 'O', this.StanKasy, AktualnieWybranaKasa);
+                fmDokKas = new FmDokumentKasowy(tagCast, otwartyRaport && anDokumentEdytuj.Enabled, this.StanKasy, AktualnieWybranaKasa);
                 fmDokKas.ShowDialog();
+                fmDokKas.Dispose();
                 WczytajDane();
             }
             UstawPrzyciski();
@@ -640,8 +647,9 @@ namespace Kasa
                 FmDokumentKasowy fmDokKas;
                 var tag = clvKW.SelectedItems[0].Tag;
                 var tagCast = (CLDokumentKasowy)tag;
-                fmDokKas = new FmDokumentKasowy(tagCast, AktualnyRaport.Stan == 'O', this.StanKasy, AktualnieWybranaKasa);
+                fmDokKas = new FmDokumentKasowy(tagCast, otwartyRaport && anDokumentEdytuj.Enabled, this.StanKasy, AktualnieWybranaKasa);
                 fmDokKas.ShowDialog();
+                fmDokKas.Dispose();
                 WczytajDane();
             }
             UstawPrzyciski();
@@ -727,9 +735,9 @@ namespace Kasa
 
         private void FmKasa_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.W && e.Control)
+            if (e.KeyCode == Keys.W && e.Control && btDodajKW.Enabled)
                 btDodajKW_Click(null, null);
-            if (e.KeyCode == Keys.P && e.Control)
+            if (e.KeyCode == Keys.P && e.Control && btDodajKP.Enabled)
                 btDodajKP_Click(null, null);
             if (e.KeyCode == Keys.Escape)
                 btZamknij_Click(null, null);
@@ -854,7 +862,7 @@ namespace Kasa
 
             // With no report loaded, the edycja flag decides. Otherwise the report's open state
             // decides.
-            bool otwartyRaport = this.edycja;
+            otwartyRaport = this.edycja;
             if (AktualnyRaport != null)
                 otwartyRaport = AktualnyRaport.Stan == 'O';
 

@@ -96,6 +96,18 @@ namespace Kasa.Tests
             Wywolaj(kp, "OnDoubleClick", EventArgs.Empty);
             Assert.Equal("poprawka", kp.Items[0].SubItems[7].Text);
 
+            // Z samym prawem podglądu dokument otwartego raportu jest tylko do podglądu.
+            CLBaza.Wykonaj("INSERT INTO uzytkownicy (uzyt_id, nazwisko_imie) VALUES (2, 'Nowak Anna'); INSERT INTO prawa (uzyt_id, kod) VALUES (2, 'KDP')");
+            Zaloguj(2);
+            using (FmKasa podglad = new FmKasa(null))
+            {
+                podglad.Show();
+                Pole<ContainerListView>(podglad, "clvKP").Items[0].Selected = true;
+                Odpowiadaj(f => { Assert.False(Szukaj<Button>(f, b => b.Text == "Zapisz").Enabled); Przycisk(f, "Anuluj"); });
+                Klik(podglad, "btEdytujKP");
+            }
+            Zaloguj(1);
+
             Odpowiadaj(Tak, Nie);
             Klik(fm, "btZamknijRaport");
             Odpowiadaj(f => { Szukaj<ContainerListView>(f, c => true).Items[0].Selected = true; Przycisk(f, "Wybierz"); });
@@ -108,7 +120,19 @@ namespace Kasa.Tests
                 Przycisk(f, "Anuluj");
             });
             Klik(fm, "btEdytujKP");
+            Wywolaj(fm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.W));
             SprawdzOdpowiedzi();
+            Assert.Equal(1L, Wartosc("SELECT COUNT(*) FROM dokumenty_kasowe"));
+        }
+
+        [Fact]
+        public void DodawanieBezRaportu_NowyRaportPrzerwany_NicNieDodaje()
+        {
+            CLRaportKasowy.ZwrocOtwartyLubNowy(1);
+            Odpowiadaj(Tak, Nie);
+            Klik(fm, "btDodajKP");
+            SprawdzOdpowiedzi();
+            Assert.Equal(0L, Wartosc("SELECT COUNT(*) FROM dokumenty_kasowe"));
         }
 
         [Fact]

@@ -91,6 +91,9 @@ namespace Kasa.Tests
             Assert.False(Pole<ToolStripButton>(fm, "btDodajKP").Enabled);
             Lista("clvKP").Items[0].Selected = true;
             Assert.False(Pole<ToolStripButton>(fm, "btUsunKP").Enabled);
+            Odpowiadaj(f => { Assert.False(Szukaj<Button>(f, b => b.Text == "Zapisz").Enabled); Przycisk(f, "Anuluj"); });
+            Klik(fm, "btEdytujKP");
+            SprawdzOdpowiedzi();
 
             Wybierz("Kasa 2");
             Assert.Equal(1, Lista("clvKP").Items.Count);
