@@ -85,25 +85,32 @@ namespace Kasa.Tests
             Assert.Equal("|LICZBA DOKUMENTÓW|KP: 2|Suma|59|20|", wiersze[8]);
             Assert.Equal("||KW: 1||||", wiersze[9]);
             Assert.Equal("|STAN KASY:|POPRZEDNI|70", wiersze[10]);
-            Assert.Equal("||OBECNY||109", wiersze[11]);
+            Assert.Equal("||OBECNY|109", wiersze[11]);
         }
 
         [Fact]
         public void Eksport_ZakresDat_DokumentyKasyZZakresuRaportPoRaporcie()
         {
-            List<string> wiersze = Eksportuj(f =>
+            // Ten sam numer KP w dwóch raportach liczy się w każdym z nich.
+            CLBaza.Wykonaj("UPDATE dokumenty_kasowe SET dok_numer = 'KP/1/2026' WHERE rodzaj = 'P'");
+            Action<Form> zakres = f =>
             {
                 Zaznacz(f, "Zakres dat");
                 Szukaj<DateTimePicker>(f, d => d.Name == "edDataOd").Value = dzien1;
                 Szukaj<DateTimePicker>(f, d => d.Name == "edDataDo").Value = dzien2;
-            });
+            };
+            List<string> wiersze = Eksportuj(zakres);
             Assert.Equal(new[] { "||Numer raportu|RK/1/2026", "||Numer raportu|RK/2/2026" }, wiersze.Where(w => w.Contains("Numer raportu")));
             Assert.EndsWith("|100|0|Firma ABC|123-45", wiersze[5]);
             Assert.Contains("|LICZBA DOKUMENTÓW|KP: 1|Suma|100|30|", wiersze);
             Assert.Contains("||OBECNY|70", wiersze);
             Assert.Contains("|LICZBA DOKUMENTÓW|KP: 1|Suma|50|20|", wiersze);
-            Assert.Contains("||OBECNY||100", wiersze);
+            Assert.Contains("||OBECNY|100", wiersze);
             Assert.DoesNotContain(wiersze, w => w.Contains("|9|") || w.Contains("|7|"));
+
+            File.Delete(plik);
+            wiersze = Eksportuj(f => { zakres(f); Zaznacz(f, "Z podziałem na użytkowników"); });
+            Assert.Contains("|LICZBA DOKUMENTÓW|KP: 1|Suma|50|0|", wiersze);
         }
 
         [Fact]
@@ -118,9 +125,9 @@ namespace Kasa.Tests
             int nowak = wiersze.IndexOf("Nowak Anna");
             Assert.True(admin > 0 && nowak > admin);
             Assert.Equal("|LICZBA DOKUMENTÓW|KP: 2|Suma|59|0|", wiersze[admin + 4]);
-            Assert.Equal("||OBECNY||129", wiersze[admin + 7]);
+            Assert.Equal("||OBECNY|129", wiersze[admin + 7]);
             Assert.Equal("|LICZBA DOKUMENTÓW|KP: 0|Suma|0|20|", wiersze[nowak + 3]);
-            Assert.Equal("||OBECNY||50", wiersze[nowak + 6]);
+            Assert.Equal("||OBECNY|50", wiersze[nowak + 6]);
         }
 
         [Fact]

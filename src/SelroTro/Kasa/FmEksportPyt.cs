@@ -224,11 +224,13 @@ namespace SelroTro.Kasa
 
                         //*************Wypełnianie podsumowania ***********
                         suma_przychody = 0;
-                        // Totals and numbering restart for each user, so every summary covers only
-                        // that user's rows.
+                        // Totals, document counts and numbering restart for each user, so every
+                        // summary covers only that user's rows.
                         suma_rozchody = 0;
                         sumaKP = 0;
                         sumaKW = 0;
+                        sumaPodmiotuKP.Clear();
+                        sumaPodmiotuKW.Clear();
 
 
                         licznik = 0;
@@ -300,10 +302,10 @@ namespace SelroTro.Kasa
                         WypelnijPodsumowanie(Dt3, rap_Daty[rap_id]);
 
                         // -1 marks a report with no closing value. Its current state is then
-                        // derived, e.g. 100 + 250 - 80 = 270, and written to row 3, column 4.
+                        // derived, e.g. 100 + 250 - 80 = 270, and written to row 3, column 3.
                         if (wart_zam == -1)
                         {
-                            Dt3.Rows[3][4] = wart_otw + suma_przychody - suma_rozchody;
+                            Dt3.Rows[3][3] = wart_otw + suma_przychody - suma_rozchody;
                         }
                         // Two blank rows separate this block from the next one in the export.
                         Dt3.Rows.Add("", "", "", "", null, null, "");
@@ -341,6 +343,8 @@ namespace SelroTro.Kasa
                     suma_rozchody = 0;
                     sumaKP = 0;
                     sumaKW = 0;
+                    sumaPodmiotuKP.Clear();
+                    sumaPodmiotuKW.Clear();
                     licznik = 0;
                     Dt = new DataTable();
 
@@ -398,7 +402,7 @@ namespace SelroTro.Kasa
 
                     if (wart_zam == -1)
                     {
-                        Dt3.Rows[3][4] = wart_otw + suma_przychody - suma_rozchody;
+                        Dt3.Rows[3][3] = wart_otw + suma_przychody - suma_rozchody;
                     }
                     Dt3.Rows.Add("", "", "", "", null, null, "");
                     Dt3.Rows.Add("", "", "", "", null, null, "");
