@@ -20,7 +20,7 @@ namespace Kasa
         protected override void UstawParametrModulu()
         {
             nrKasy = CLListaFilii.ZwrocSlownikIdFilia(false)[CLOgolne.AktualnieWybranaFilia].Kasa_id;
-            AktualnyRaport = CLRaportKasowy.ZwrocOtwarty1(nrKasy);
+            AktualnyRaport = CLRaportKasowy.ZwrocOtwarty(nrKasy);
             UstawAktualneDaneRaportow();
             WypelnijDostepneKasy();
             WczytajDane();
@@ -112,7 +112,7 @@ namespace Kasa
         /// </summary>
         private void UstawAktualneDaneRaportow()
         {
-            AktualnyRaport = CLRaportKasowy.ZwrocOtwarty1(nrKasy);
+            AktualnyRaport = CLRaportKasowy.ZwrocOtwarty(nrKasy);
             if (CLListaFilii.ZwrocSlownikIdFilia(false)[CLOgolne.AktualnieWybranaFilia].KasyStanowiskowe)
             {
                 AktualnieWybranaKasa = CLKasaWew.ZwrocKaseDlaPC(CLOgolne.KasaPCID);
@@ -586,7 +586,7 @@ namespace Kasa
             // Before opening a new report, an already open one must be closed. The question is
             // asked only when the close action is enabled, and answering No aborts the whole
             // operation.
-            CLRaportKasowy ARK = CLRaportKasowy.ZwrocOtwarty1(nrKasy);
+            CLRaportKasowy ARK = CLRaportKasowy.ZwrocOtwarty(nrKasy);
             if (ARK != null && anRaportZamkniecie.Enabled)
             {
                 if (Teksty.Pytanie(583) == DialogResult.Yes)
@@ -678,7 +678,7 @@ namespace Kasa
 
         private void btOtwartyRap_Click(object sender, EventArgs e)
         {
-            AktualnyRaport = CLRaportKasowy.ZwrocOtwarty1(nrKasy);
+            AktualnyRaport = CLRaportKasowy.ZwrocOtwarty(nrKasy);
             if (AktualnyRaport == null)
             {
                 if (Teksty.Pytanie(585) == DialogResult.Yes)

@@ -171,7 +171,7 @@ namespace Kasa.Tests
         public void SprawdzCzyMoznaWyplacicZKasy_WStanieKasyTakPonadNieZBledem()
         {
             Klik(fm, "btNowyRaport");
-            DodajDokument(CLRaportKasowy.ZwrocOtwarty1(1).Rap_id, 'P', 100m);
+            DodajDokument(CLRaportKasowy.ZwrocOtwarty(1).Rap_id, 'P', 100m);
             Assert.True(fm.SprawdzCzyMoznaWyplacicZKasy(100m));
             Odpowiadaj(OK);
             Assert.False(fm.SprawdzCzyMoznaWyplacicZKasy(100.01m));

@@ -28,7 +28,7 @@ namespace Kasa.Tests
         {
             Otworz();
             Klik(fm, "btNowyRaport");
-            int rap_id = CLRaportKasowy.ZwrocOtwarty1(1).Rap_id;
+            int rap_id = CLRaportKasowy.ZwrocOtwarty(1).Rap_id;
             DodajDokument(rap_id, 'P', 300m);
             DodajDokument(rap_id, 'W', 120m);
             DodajDokument(rap_id, 'W', 30m);

@@ -59,7 +59,7 @@ namespace Kasa.Tests
             Assert.Equal(new CLKomunikaty().ZwrocTekst(584), Komunikaty[0]);
 
             Klik(fm, "btNowyRaport");
-            int rap_id = CLRaportKasowy.ZwrocOtwarty1(1).Rap_id;
+            int rap_id = CLRaportKasowy.ZwrocOtwarty(1).Rap_id;
             DodajDokument(rap_id, 'P', 300.5m);
             DodajDokument(rap_id, 'W', 120m);
             Odpowiadaj(Tak, Nie);
@@ -111,7 +111,7 @@ namespace Kasa.Tests
             CLBaza.Wykonaj("INSERT INTO raporty_kasowe (rap_numer, nr_kasy, stan, rap_data_otw, rap_data_zam, wart_otwarcia, wart_zamkniecia) VALUES ('RK/0/2000', 1, 'Z', @p0, @p0, 0, 500)", new DateTime(2000, 1, 1));
             CLBaza.Wykonaj("INSERT INTO uzytkownicy (uzyt_id, nazwisko_imie) VALUES (2, 'Nowak Anna')");
             Klik(fm, "btNowyRaport");
-            int rap_id = CLRaportKasowy.ZwrocOtwarty1(1).Rap_id;
+            int rap_id = CLRaportKasowy.ZwrocOtwarty(1).Rap_id;
             DodajDokument(rap_id, 'P', 1200m);
             DodajDokument(rap_id, 'W', 1020m, 2);
             DodajDokument(rap_id, 'W', 100m);
@@ -151,7 +151,7 @@ namespace Kasa.Tests
         public void Usuwanie_ZPowodemZostawiaDokumentSzaryPozaSumami_AnulujIPustyPowodNicNieZmieniaja()
         {
             Klik(fm, "btNowyRaport");
-            int rap_id = CLRaportKasowy.ZwrocOtwarty1(1).Rap_id;
+            int rap_id = CLRaportKasowy.ZwrocOtwarty(1).Rap_id;
             DodajDokument(rap_id, 'P', 300m);
             DodajDokument(rap_id, 'W', 120m);
             Wywolaj(fm, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.R));

@@ -13,7 +13,7 @@ namespace SelroTro.ObiektyDanych
         /// </summary>
         public static CLKasaKomunikat SprawdzCzyKwNieSpowodujeStanuUjemnegoKasy(int filia, decimal kwota)
         {
-            CLRaportKasowy raport = CLRaportKasowy.ZwrocOtwarty1(CLListaFilii.ZwrocSlownikIdFilia(false)[filia].Kasa_id);
+            CLRaportKasowy raport = CLRaportKasowy.ZwrocOtwarty(CLListaFilii.ZwrocSlownikIdFilia(false)[filia].Kasa_id);
             if (raport == null)
                 return new CLKasaKomunikat { Status = false, Komunikat = "Brak otwartego raportu kasowego." };
             return Sprawdz(raport.Saldo(), kwota);

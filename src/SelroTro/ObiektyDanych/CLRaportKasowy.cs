@@ -55,7 +55,7 @@ namespace SelroTro.ObiektyDanych
         /// <summary>
         /// Otwarty raport kasy albo null.
         /// </summary>
-        public static CLRaportKasowy ZwrocOtwarty1(int nrKasy)
+        public static CLRaportKasowy ZwrocOtwarty(int nrKasy)
         {
             DataTable dt = CLBaza.Tabela("SELECT * FROM raporty_kasowe WHERE nr_kasy = @p0 AND stan = 'O' ORDER BY rap_id DESC LIMIT 1", nrKasy);
             return dt.Rows.Count == 0 ? null : new CLRaportKasowy(dt.Rows[0]);
@@ -66,7 +66,7 @@ namespace SelroTro.ObiektyDanych
         /// </summary>
         public static CLRaportKasowy ZwrocOtwartyLubNowy(int nrKasy)
         {
-            CLRaportKasowy raport = ZwrocOtwarty1(nrKasy);
+            CLRaportKasowy raport = ZwrocOtwarty(nrKasy);
             if (raport != null)
                 return raport;
 
@@ -77,7 +77,7 @@ namespace SelroTro.ObiektyDanych
             decimal wartOtwarcia = poprzedni == null || poprzedni is DBNull ? 0 : Convert.ToDecimal(poprzedni);
             CLBaza.Wykonaj("INSERT INTO raporty_kasowe (rap_numer, nr_kasy, stan, rap_data_otw, wart_otwarcia) VALUES (@p0, @p1, 'O', @p2, @p3)",
                 "RK/" + n + "/" + teraz.Year, nrKasy, teraz, wartOtwarcia);
-            return ZwrocOtwarty1(nrKasy);
+            return ZwrocOtwarty(nrKasy);
         }
 
         /// <summary>
