@@ -44,9 +44,9 @@ namespace Kasa
             this.panel1 = new System.Windows.Forms.Panel();
             this.label1 = new System.Windows.Forms.Label();
             this.edBilans = new System.Windows.Forms.TextBox();
-            this.lbWartZamowienia = new System.Windows.Forms.Label();
+            this.lbStanKasy = new System.Windows.Forms.Label();
             this.edStanKasyPocz = new System.Windows.Forms.TextBox();
-            this.lbZamowione = new System.Windows.Forms.Label();
+            this.lbStanKasyPocz = new System.Windows.Forms.Label();
             this.edStanKasy = new System.Windows.Forms.TextBox();
             this.btZamknij = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -338,9 +338,9 @@ namespace Kasa
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.panel1.Controls.Add(this.label1);
             this.panel1.Controls.Add(this.edBilans);
-            this.panel1.Controls.Add(this.lbWartZamowienia);
+            this.panel1.Controls.Add(this.lbStanKasy);
             this.panel1.Controls.Add(this.edStanKasyPocz);
-            this.panel1.Controls.Add(this.lbZamowione);
+            this.panel1.Controls.Add(this.lbStanKasyPocz);
             this.panel1.Controls.Add(this.edStanKasy);
             this.panel1.Location = new System.Drawing.Point(12, 614);
             this.panel1.Name = "panel1";
@@ -373,17 +373,17 @@ namespace Kasa
             this.edBilans.Text = "0,00";
             this.edBilans.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // lbWartZamowienia
+            // lbStanKasy
             // 
-            this.lbWartZamowienia.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lbWartZamowienia.AutoSize = true;
-            this.lbWartZamowienia.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lbWartZamowienia.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.lbWartZamowienia.Location = new System.Drawing.Point(419, 9);
-            this.lbWartZamowienia.Name = "lbWartZamowienia";
-            this.lbWartZamowienia.Size = new System.Drawing.Size(54, 13);
-            this.lbWartZamowienia.TabIndex = 16;
-            this.lbWartZamowienia.Text = "Stan kasy";
+            this.lbStanKasy.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lbStanKasy.AutoSize = true;
+            this.lbStanKasy.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbStanKasy.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lbStanKasy.Location = new System.Drawing.Point(419, 9);
+            this.lbStanKasy.Name = "lbStanKasy";
+            this.lbStanKasy.Size = new System.Drawing.Size(54, 13);
+            this.lbStanKasy.TabIndex = 16;
+            this.lbStanKasy.Text = "Stan kasy";
             // 
             // edStanKasyPocz
             // 
@@ -399,17 +399,17 @@ namespace Kasa
             this.edStanKasyPocz.Text = "0,00";
             this.edStanKasyPocz.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // lbZamowione
+            // lbStanKasyPocz
             // 
-            this.lbZamowione.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lbZamowione.AutoSize = true;
-            this.lbZamowione.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lbZamowione.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.lbZamowione.Location = new System.Drawing.Point(42, 9);
-            this.lbZamowione.Name = "lbZamowione";
-            this.lbZamowione.Size = new System.Drawing.Size(116, 13);
-            this.lbZamowione.TabIndex = 0;
-            this.lbZamowione.Text = "Stan z otwarcia raportu";
+            this.lbStanKasyPocz.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lbStanKasyPocz.AutoSize = true;
+            this.lbStanKasyPocz.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.lbStanKasyPocz.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.lbStanKasyPocz.Location = new System.Drawing.Point(42, 9);
+            this.lbStanKasyPocz.Name = "lbStanKasyPocz";
+            this.lbStanKasyPocz.Size = new System.Drawing.Size(116, 13);
+            this.lbStanKasyPocz.TabIndex = 0;
+            this.lbStanKasyPocz.Text = "Stan z otwarcia raportu";
             // 
             // edStanKasy
             // 
@@ -959,9 +959,9 @@ namespace Kasa
         private System.Windows.Forms.Label edDataOtwarcia;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Label lbWartZamowienia;
+        private System.Windows.Forms.Label lbStanKasy;
         private System.Windows.Forms.TextBox edStanKasyPocz;
-        private System.Windows.Forms.Label lbZamowione;
+        private System.Windows.Forms.Label lbStanKasyPocz;
         private System.Windows.Forms.TextBox edStanKasy;
         private System.Windows.Forms.ToolStripButton btZamknijRaport;
         private System.Windows.Forms.Label label1;

@@ -1165,29 +1165,29 @@ namespace Kasa
             var aktywneDokumentyKasoweKp = CLDokumentKasowy.ZwrocAktywneDokumentyKasowe(clvKP, false);
             var raportKasowyDokumentyKasowe = new List<RaportKasowyDokumentyKasowe>();
             var lp = 1;
-            foreach (var akywnyDokumentKasowyKw in aktywneDokumentyKasoweKw)
+            foreach (var aktywnyDokumentKasowyKw in aktywneDokumentyKasoweKw)
             {
                 raportKasowyDokumentyKasowe.Add(new RaportKasowyDokumentyKasowe()
                 {
                     Lp = lp,
-                    Numer = akywnyDokumentKasowyKw.Numer,
-                    Data = akywnyDokumentKasowyKw.DataWystawienia,
-                    SkrotKontrahenta = akywnyDokumentKasowyKw.Skrot_Kontrahenta,
-                    Tytulem = akywnyDokumentKasowyKw.Opis,
-                    WartoscMa = akywnyDokumentKasowyKw.Wartosc
+                    Numer = aktywnyDokumentKasowyKw.Numer,
+                    Data = aktywnyDokumentKasowyKw.DataWystawienia,
+                    SkrotKontrahenta = aktywnyDokumentKasowyKw.Skrot_Kontrahenta,
+                    Tytulem = aktywnyDokumentKasowyKw.Opis,
+                    WartoscMa = aktywnyDokumentKasowyKw.Wartosc
                 });
                 lp++;
             }
-            foreach (var akywnyDokumentKasowyKp in aktywneDokumentyKasoweKp)
+            foreach (var aktywnyDokumentKasowyKp in aktywneDokumentyKasoweKp)
             {
                 raportKasowyDokumentyKasowe.Add(new RaportKasowyDokumentyKasowe()
                 {
                     Lp = lp,
-                    Numer = akywnyDokumentKasowyKp.Numer,
-                    Data = akywnyDokumentKasowyKp.DataWystawienia,
-                    SkrotKontrahenta = akywnyDokumentKasowyKp.Skrot_Kontrahenta,
-                    Tytulem = akywnyDokumentKasowyKp.Opis,
-                    WartoscWn = akywnyDokumentKasowyKp.Wartosc
+                    Numer = aktywnyDokumentKasowyKp.Numer,
+                    Data = aktywnyDokumentKasowyKp.DataWystawienia,
+                    SkrotKontrahenta = aktywnyDokumentKasowyKp.Skrot_Kontrahenta,
+                    Tytulem = aktywnyDokumentKasowyKp.Opis,
+                    WartoscWn = aktywnyDokumentKasowyKp.Wartosc
                 });
 
                 lp++;

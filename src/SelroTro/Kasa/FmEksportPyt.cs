@@ -172,9 +172,9 @@ namespace SelroTro.Kasa
                 rap_UzytPozycje[rapID][uzID].Add(ZbudujListeDok(dr));
             }
 
-            DataSet Ds2 = new DataSet("Raport kasowy");
-            DataTable Dt2 = new DataTable();
-            Dt2.Columns.Add("");
+            DataSet Ds = new DataSet("Raport kasowy");
+            DataTable dtUzytkownik = new DataTable();
+            dtUzytkownik.Columns.Add("");
             decimal suma_przychody;
             suma_przychody = 0;
 
@@ -209,14 +209,14 @@ namespace SelroTro.Kasa
                     Dt.Columns.Add("Numer raportu");
                     Dt.Columns.Add(rap_Daty[rap_id].Split('|')[0]);
                     Dt.Rows.Add("", "", "", "");
-                    Ds2.Tables.Add(Dt);
+                    Ds.Tables.Add(Dt);
                     Dt = new DataTable();
                     Dt.Prefix = TypDanychExport.Naglowki.ToString();
                     Dt.Columns.Add(" ");
                     Dt.Columns.Add("Data od");
                     Dt.Columns.Add("Data do");
                     Dt.Rows.Add("", rap_Daty[rap_id].Split('|')[1], rap_Daty[rap_id].Split('|')[2]);
-                    Ds2.Tables.Add(Dt);
+                    Ds.Tables.Add(Dt);
 
 
                     foreach (int uz_id in rap_UzytPozycje[rap_id].Keys)
@@ -234,10 +234,10 @@ namespace SelroTro.Kasa
 
 
                         licznik = 0;
-                        Dt2 = new DataTable();
-                        Dt2.Columns.Add("");
-                        Dt2.Rows.Add(DaneUzytkownika[uz_id]);
-                        Ds2.Tables.Add(Dt2);
+                        dtUzytkownik = new DataTable();
+                        dtUzytkownik.Columns.Add("");
+                        dtUzytkownik.Rows.Add(DaneUzytkownika[uz_id]);
+                        Ds.Tables.Add(dtUzytkownik);
                         Dt = new DataTable();
                         Dt.Prefix = TypDanychExport.Naglowki.ToString();
                         Dt.Columns.Add("Pozycja", typeof(System.Int32));
@@ -257,9 +257,9 @@ namespace SelroTro.Kasa
                             // for the eight columns, and slot 0 is then filled with the running
                             // position starting at 1.
                             Lista.RemoveAt(7);
-                            string[] array = Lista.ToArray();
-                            array[0] = licznik.ToString();
-                            Dt.Rows.Add(array);
+                            string[] wiersz = Lista.ToArray();
+                            wiersz[0] = licznik.ToString();
+                            Dt.Rows.Add(wiersz);
                             // ZbudujListeDok fills only one of fields 4 and 5, so each row adds to
                             // one total and adds 0 to the other.
                             suma_przychody += s.Split('|')[4].ToDecimal();
@@ -284,35 +284,35 @@ namespace SelroTro.Kasa
                             }
                         }
 
-                        DataTable Dt3 = new DataTable();
-                        Dt3.Prefix = TypDanychExport.Podsumowanie.ToString();
+                        DataTable dtPodsum = new DataTable();
+                        dtPodsum.Prefix = TypDanychExport.Podsumowanie.ToString();
 
-                        Dt3.Columns.Add("");
-                        Dt3.Columns.Add("");
-                        Dt3.Columns.Add("");
-                        Dt3.Columns.Add("");
-                        Dt3.Columns.Add("", typeof(System.Decimal));
-                        Dt3.Columns.Add("", typeof(System.Decimal));
-                        Dt3.Columns.Add("");
+                        dtPodsum.Columns.Add("");
+                        dtPodsum.Columns.Add("");
+                        dtPodsum.Columns.Add("");
+                        dtPodsum.Columns.Add("");
+                        dtPodsum.Columns.Add("", typeof(System.Decimal));
+                        dtPodsum.Columns.Add("", typeof(System.Decimal));
+                        dtPodsum.Columns.Add("");
                         // Rows 0 and 1 hold the counts and sums. WypelnijPodsumowanie then appends
                         // rows 2 (POPRZEDNI) and 3 (OBECNY).
-                        Dt3.Rows.Add("", "LICZBA DOKUMENTÓW", "KP: " + sumaKP.ToString(), "Suma", suma_przychody, suma_rozchody, "");
-                        Dt3.Rows.Add("", "", "KW: " + sumaKW.ToString(), "", null, null, "");
+                        dtPodsum.Rows.Add("", "LICZBA DOKUMENTÓW", "KP: " + sumaKP.ToString(), "Suma", suma_przychody, suma_rozchody, "");
+                        dtPodsum.Rows.Add("", "", "KW: " + sumaKW.ToString(), "", null, null, "");
 
-                        WypelnijPodsumowanie(Dt3, rap_Daty[rap_id]);
+                        WypelnijPodsumowanie(dtPodsum, rap_Daty[rap_id]);
 
                         // -1 marks a report with no closing value. Its current state is then
                         // derived, e.g. 100 + 250 - 80 = 270, and written to row 3, column 3.
                         if (wart_zam == -1)
                         {
-                            Dt3.Rows[3][3] = wart_otw + suma_przychody - suma_rozchody;
+                            dtPodsum.Rows[3][3] = wart_otw + suma_przychody - suma_rozchody;
                         }
                         // Two blank rows separate this block from the next one in the export.
-                        Dt3.Rows.Add("", "", "", "", null, null, "");
-                        Dt3.Rows.Add("", "", "", "", null, null, "");
+                        dtPodsum.Rows.Add("", "", "", "", null, null, "");
+                        dtPodsum.Rows.Add("", "", "", "", null, null, "");
 
-                        Ds2.Tables.Add(Dt);
-                        Ds2.Tables.Add(Dt3);
+                        Ds.Tables.Add(Dt);
+                        Ds.Tables.Add(dtPodsum);
                     }
                 }
             }
@@ -327,14 +327,14 @@ namespace SelroTro.Kasa
                     Dt.Columns.Add("Numer raportu");
                     Dt.Columns.Add(rap_Daty[rap_id].Split('|')[0]);
                     Dt.Rows.Add("", "", "", "");
-                    Ds2.Tables.Add(Dt);
+                    Ds.Tables.Add(Dt);
                     Dt = new DataTable();
                     Dt.Prefix = TypDanychExport.Naglowki.ToString();
                     Dt.Columns.Add(" ");
                     Dt.Columns.Add("Data od");
                     Dt.Columns.Add("Data do");
                     Dt.Rows.Add("", rap_Daty[rap_id].Split('|')[1], rap_Daty[rap_id].Split('|')[2]);
-                    Ds2.Tables.Add(Dt);
+                    Ds.Tables.Add(Dt);
 
 
                     //*************Wypełnianie podsumowania ***********
@@ -363,9 +363,9 @@ namespace SelroTro.Kasa
                         licznik++;
                         List<string> Lista = s.Split('|').ToList();
                         Lista.RemoveAt(7);
-                        string[] array = Lista.ToArray();
-                        array[0] = licznik.ToString();
-                        Dt.Rows.Add(array);
+                        string[] wiersz = Lista.ToArray();
+                        wiersz[0] = licznik.ToString();
+                        Dt.Rows.Add(wiersz);
                         suma_przychody += s.Split('|')[4].ToDecimal();
                         suma_rozchody += s.Split('|')[5].ToDecimal();
                         if ((s.Split('|')[7] == "P"))
@@ -386,29 +386,29 @@ namespace SelroTro.Kasa
                         }
                     }
 
-                    DataTable Dt3 = new DataTable();
-                    Dt3.Prefix = TypDanychExport.Podsumowanie.ToString();
-                    Dt3.Columns.Add("");
-                    Dt3.Columns.Add("");
-                    Dt3.Columns.Add("");
-                    Dt3.Columns.Add("");
-                    Dt3.Columns.Add("", typeof(System.Decimal));
-                    Dt3.Columns.Add("", typeof(System.Decimal));
-                    Dt3.Columns.Add("");
-                    Dt3.Rows.Add("", "LICZBA DOKUMENTÓW", "KP: " + sumaKP.ToString(), "Suma", suma_przychody, suma_rozchody, "");
-                    Dt3.Rows.Add("", "", "KW: " + sumaKW.ToString(), "", null, null, "");
+                    DataTable dtPodsum = new DataTable();
+                    dtPodsum.Prefix = TypDanychExport.Podsumowanie.ToString();
+                    dtPodsum.Columns.Add("");
+                    dtPodsum.Columns.Add("");
+                    dtPodsum.Columns.Add("");
+                    dtPodsum.Columns.Add("");
+                    dtPodsum.Columns.Add("", typeof(System.Decimal));
+                    dtPodsum.Columns.Add("", typeof(System.Decimal));
+                    dtPodsum.Columns.Add("");
+                    dtPodsum.Rows.Add("", "LICZBA DOKUMENTÓW", "KP: " + sumaKP.ToString(), "Suma", suma_przychody, suma_rozchody, "");
+                    dtPodsum.Rows.Add("", "", "KW: " + sumaKW.ToString(), "", null, null, "");
 
-                    WypelnijPodsumowanie(Dt3, rap_Daty[rap_id]);
+                    WypelnijPodsumowanie(dtPodsum, rap_Daty[rap_id]);
 
                     if (wart_zam == -1)
                     {
-                        Dt3.Rows[3][3] = wart_otw + suma_przychody - suma_rozchody;
+                        dtPodsum.Rows[3][3] = wart_otw + suma_przychody - suma_rozchody;
                     }
-                    Dt3.Rows.Add("", "", "", "", null, null, "");
-                    Dt3.Rows.Add("", "", "", "", null, null, "");
+                    dtPodsum.Rows.Add("", "", "", "", null, null, "");
+                    dtPodsum.Rows.Add("", "", "", "", null, null, "");
 
-                    Ds2.Tables.Add(Dt);
-                    Ds2.Tables.Add(Dt3);
+                    Ds.Tables.Add(Dt);
+                    Ds.Tables.Add(dtPodsum);
 
                 }
             }
@@ -417,7 +417,7 @@ namespace SelroTro.Kasa
             CLExport clEx = new CLExport();
             // All reports and users go out in a single DataSet, so one spreadsheet holds the whole
             // export.
-            clEx.ExportExcel(new System.Data.DataSet[] { Ds2   }, "",true,"xls");
+            clEx.ExportExcel(new System.Data.DataSet[] { Ds   }, "",true,"xls");
         }
 
         /// <summary>
