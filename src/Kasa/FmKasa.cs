@@ -9,7 +9,6 @@ using SelroTro.ModulBazowy;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.ObiektyDanych.Kasa;
 using PBR.Common.Controls;
-using Kasa;
 using SelroTro.Kasa;
 using SelroTro.Ogolne;
 using SelroTro.Zwrotnica;
@@ -624,10 +623,7 @@ namespace Kasa
 
             if (clvKP.SelectedItems.Count != 0)
             {
-                FmDokumentKasowy fmDokKas;
-                var tag = clvKP.SelectedItems[0].Tag;
-                var tagCast = (CLDokumentKasowy)tag;
-                fmDokKas = new FmDokumentKasowy(tagCast, otwartyRaport && anDokumentEdytuj.Enabled, this.StanKasy, AktualnieWybranaKasa);
+                FmDokumentKasowy fmDokKas = new FmDokumentKasowy((CLDokumentKasowy)clvKP.SelectedItems[0].Tag, otwartyRaport && anDokumentEdytuj.Enabled, this.StanKasy, AktualnieWybranaKasa);
                 fmDokKas.ShowDialog();
                 fmDokKas.Dispose();
                 WczytajDane();
@@ -644,10 +640,7 @@ namespace Kasa
 
             if (clvKW.SelectedItems.Count != 0)
             {
-                FmDokumentKasowy fmDokKas;
-                var tag = clvKW.SelectedItems[0].Tag;
-                var tagCast = (CLDokumentKasowy)tag;
-                fmDokKas = new FmDokumentKasowy(tagCast, otwartyRaport && anDokumentEdytuj.Enabled, this.StanKasy, AktualnieWybranaKasa);
+                FmDokumentKasowy fmDokKas = new FmDokumentKasowy((CLDokumentKasowy)clvKW.SelectedItems[0].Tag, otwartyRaport && anDokumentEdytuj.Enabled, this.StanKasy, AktualnieWybranaKasa);
                 fmDokKas.ShowDialog();
                 fmDokKas.Dispose();
                 WczytajDane();

@@ -91,11 +91,8 @@ namespace SelroTro.Kasa
             Dt.Columns.Add("NIP", typeof(System.String));
 
 
-            DateTime DataOd;
-            DateTime DataDo;
-
-            DataOd = DateTime.MinValue;
-            DataDo = DateTime.MinValue;
+            DateTime DataOd = DateTime.MinValue;
+            DateTime DataDo = DateTime.MinValue;
 
             int iRap_id = 0;
             // With neither option checked, the query gets report id 0 and both dates as
@@ -116,9 +113,8 @@ namespace SelroTro.Kasa
             Dictionary<int, string> rap_Daty = new Dictionary<int, string>();
             Dictionary<int, List<string>> rap_Pozycje = new Dictionary<int, List<string>>();
             Dictionary<int, Dictionary<int, List<string>>> rap_UzytPozycje = new Dictionary<int, Dictionary<int, List<string>>>();
-            int licznik;
+            int licznik = 0;
             Dictionary<int, string> DaneUzytkownika = new Dictionary<int, string>();
-            licznik = 0;
             foreach (DataRow dr in dtPozycje.Rows)
             {
                 // rap_id and uzyt_id must be present. An empty value makes int.Parse throw
@@ -175,23 +171,17 @@ namespace SelroTro.Kasa
             DataSet Ds = new DataSet("Raport kasowy");
             DataTable dtUzytkownik = new DataTable();
             dtUzytkownik.Columns.Add("");
-            decimal suma_przychody;
-            suma_przychody = 0;
+            decimal suma_przychody = 0;
 
-            decimal suma_rozchody;
-            suma_rozchody = 0;
+            decimal suma_rozchody = 0;
 
-            int sumaKP;
-            sumaKP = 0;
-            int sumaKW;
-            sumaKW = 0;
+            int sumaKP = 0;
+            int sumaKW = 0;
 
 
-            List<string> sumaPodmiotuKP;
-            sumaPodmiotuKP = new List<string>();
+            List<string> sumaPodmiotuKP = new List<string>();
 
-            List<string> sumaPodmiotuKW;
-            sumaPodmiotuKW = new List<string>();
+            List<string> sumaPodmiotuKW = new List<string>();
 
 
             if (chbUzytkownicy.Checked)
@@ -458,10 +448,8 @@ namespace SelroTro.Kasa
         /// </summary>
         private string ZbudujListeDok(DataRow dr)
         {
-            decimal dPrzychod;
-            dPrzychod = 0;
-            decimal dRozchod;
-            dRozchod = 0;
+            decimal dPrzychod = 0;
+            decimal dRozchod = 0;
             // Any kind other than "P" is booked as outgoing.
             if (dr["rodzaj"].ToString() == "P")
             {
@@ -472,8 +460,7 @@ namespace SelroTro.Kasa
                 dRozchod = decimal.Parse(dr["wartosc"].ToString());
             }
 
-            string Linia = "";
-            Linia +=
+            string Linia =
                 "|" + DateTime.Parse(dr["dok_data_wyst"].ToString()).ToShortDateString()
                 + "|" + dr["dok_opis"].ToString()
                 + "|" + dr["dok_numer"].ToString()

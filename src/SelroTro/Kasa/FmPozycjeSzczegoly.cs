@@ -39,7 +39,6 @@ namespace SelroTro.Kasa
         private void edWartosc_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             decimal dWartosc;
-            dWartosc = 0;
             // On failure TryParse sets dWartosc to 0, so the box is reset to "0" and focus stays
             // in it.
             if (!decimal.TryParse(edWartosc.Text, out dWartosc))
